@@ -1,0 +1,109 @@
+using UnityEngine;
+
+public class InAppController : MonoBehaviour {
+
+	internal static InAppController instance;
+	bool purchaseUnderProcess = false;
+	internal bool isTesting = true;
+	public static string coinPack1IAPIdentifier = "com.teltelio.games.lucky.spin.hot.slots777.coinpack1";
+	public static string coinPack2IAPIdentifier = "com.teltelio.games.lucky.spin.hot.slots777.coinpack2";
+	public static string coinPack3IAPIdentifier = "com.teltelio.games.lucky.spin.hot.slots777.coinpack3";
+	public static string coinPack4IAPIdentifier = "com.teltelio.games.lucky.spin.hot.slots777.coinpack4";
+	public static string coinPack5IAPIdentifier = "com.teltelio.games.lucky.spin.hot.slots777.coinpack5";
+
+	public static string specialPack1 = "com.teltelio.games.lucky.spin.hot.slots777.specialcoinpack1";
+	public static string unlockAllThemeIdentifier = "com.teltelio.games.lucky.spin.hot.slots777.unlockallthemes";
+	public static int hasDoneIap = 0;
+	float dummyTestingTime = 3.0f;
+	string currentDummyIdentifier = string.Empty;
+
+	void Awake(){
+		instance = this;
+		if (Game.isReadyForAppStore)
+			isTesting = false;
+		else
+		print("Purchased Enable");
+	}
+
+	void Start(){
+
+		hasDoneIap = PlayerPrefs.GetInt("Has Done IAP",hasDoneIap);
+
+	}
+
+	internal void OnPurchaseSuccessful(string productIdentifier,string receipt, int quantity ) {
+
+		if(productIdentifier == unlockAllThemeIdentifier){
+			Game.isAllThemeUnlocked = 1;
+		}
+		else if (productIdentifier == coinPack1IAPIdentifier){
+			Game.noOfCoinsLeft += 10000;
+			
+		}
+		else if (productIdentifier == coinPack2IAPIdentifier){
+			Game.noOfCoinsLeft += 30000;
+		}
+		else if (productIdentifier == coinPack3IAPIdentifier){
+			Game.noOfCoinsLeft += 80000;
+		}
+		else if (productIdentifier == coinPack4IAPIdentifier){
+			Game.noOfCoinsLeft += 250000;
+		}
+		else if (productIdentifier == coinPack5IAPIdentifier){
+			Game.noOfCoinsLeft += System.Convert.ToInt64(550000);
+		}
+
+		UpdateGUI ();
+		hasDoneIap = 1;
+		PlayerPrefs.SetInt("Has Done IAP",hasDoneIap);
+		Game.SaveGameSettings ();
+
+		purchaseUnderProcess = false;
+		if(isTesting)
+		print("Dummy Purchase : " + currentDummyIdentifier + " Successful");
+		
+		if(productIdentifier == unlockAllThemeIdentifier){
+			Application.LoadLevel(Application.loadedLevel);
+		}
+	}
+	
+	internal void UpdateGUI(){
+
+		if(Application.loadedLevelName == "Main Menu") 
+		{
+			Debug.Log ("hackyhack: call lobby");
+			MainScreen.instance.UpdateGUI();
+		}
+		else
+		GUIManager.instance.UpdateGUI();
+	}
+
+	internal void OnPurchaseFailed( string error ) {
+	
+		Debug.Log ("purchase failed with error: " + error );
+		purchaseUnderProcess = false;
+	}
+
+	void DummyPurchase(){
+		OnPurchaseSuccessful(currentDummyIdentifier,string.Empty,1);
+
+	}
+
+	public void PurchaseProduct(string productIdentifier){
+
+		Debug.Log ("hackyhack: PurchaseProduct function");
+		Debug.Log ("hackyhack: productid :" + productIdentifier);
+		purchaseUnderProcess = true;
+		if (isTesting) {
+						currentDummyIdentifier = productIdentifier;
+						Invoke ("DummyPurchase", dummyTestingTime);
+				} else {
+						OpenIABTest.instance.PurchaseProduct (productIdentifier);
+				}
+
+	}
+
+	void RemoveActivityView(){
+
+	}
+}
