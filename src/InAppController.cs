@@ -50,7 +50,7 @@ public class InAppController : MonoBehaviour {
 			Game.noOfCoinsLeft += 250000;
 		}
 		else if (productIdentifier == coinPack5IAPIdentifier){
-			Game.noOfCoinsLeft += System.Convert.ToInt64(550000);
+			Game.noOfCoinsLeft += 550000;
 		}
 
 		UpdateGUI ();
